@@ -36,7 +36,7 @@ namespace IPviaEmail
             try
             {
                
-                int iPort = 587;
+                int iPort = int.Parse(General.EmailPortaSMTP);
 
                 #region Email Weldetro
 
@@ -525,6 +525,7 @@ namespace IPviaEmail
             txtEmailTo.Text = General.EmailDestinatario;
             txtEmailFrom.Text = General.EmailMittente;
             txtSMTP.Text = General.EmailSMTP;
+            mskTxtBxPorta.Text = General.EmailPortaSMTP;
             chkSSL.Checked = bool.Parse(General.EmailSSL);
             _sPW = General.EmailPassword;
             txtPassword.Text = General.EmailPassword;

@@ -22,7 +22,6 @@ using System.Management;
 
 using System.Diagnostics;
 
-using WeldetroGeneral;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using System.Diagnostics.Eventing.Reader;
@@ -421,8 +420,8 @@ namespace IPviaEmail
         private System.Windows.Forms.Timer timerCountDown;
         private System.Windows.Forms.ToolStripMenuItem supportoToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem descrizioneToolStripMenuItem;
-        private System.Windows.Forms.CheckBox chkBoxEmailRenrerel;
-        private System.Windows.Forms.CheckBox chkBoxEmailMeldeNoTimePeriod;
+        private System.Windows.Forms.CheckBox chkBoxEmailMicropject;
+        private System.Windows.Forms.CheckBox chkBoxEmailMicroPrjTimePeriod;
         private System.Windows.Forms.GroupBox grpBoxChangeIpOnOff;
         private System.Windows.Forms.Label lblformattoOra;
         private System.Windows.Forms.MaskedTextBox mskTxtTimeRilevamento;
@@ -502,7 +501,7 @@ namespace IPviaEmail
             // Only the two checkboxes that pick the service's own sender mailbox lead to a check.
             // With both unchecked the mail goes through the user's own account, so no block
             // applies and false is returned without showing anything.
-            if (this.chkBoxEmailMeldeNoTimePeriod.Checked || this.chkBoxEmailRenrerel.Checked)
+            if (this.chkBoxEmailMicroPrjTimePeriod.Checked || this.chkBoxEmailMicropject.Checked)
             {
                 // true means a block level is active for that mailbox.
                 return VerificaMessaggioSospensione();
@@ -606,8 +605,8 @@ namespace IPviaEmail
             // Global.NewRow splits the tooltip into lines, and the same text is shared by both
             // sender checkboxes.
             s1 = "Usa un indirizzo email, specifico di Weldetro, come mittente per l'invio dell'IP dinamico." + Global.NewRow + "L'asrterisco rosso indica che questa opzione è un servizio supplementare e che si può usare per 2 mesi in prova.";
-            this.toolTipMain.SetToolTip(this.chkBoxEmailRenrerel, s1);
-            this.toolTipMain.SetToolTip(this.chkBoxEmailMeldeNoTimePeriod, s1);
+            this.toolTipMain.SetToolTip(this.chkBoxEmailMicropject, s1);
+            this.toolTipMain.SetToolTip(this.chkBoxEmailMicroPrjTimePeriod, s1);
             this.toolTipMain.SetToolTip(this.lblCountDownInvio, "Formato gg.hh:mm:ss");
             this.toolTipMain.SetToolTip(this.lblCountDownRilevamentoIP, "Formato gg.hh:mm:ss");
             this.toolTipMain.SetToolTip(this.btnRiduciEspandi, "Riduce/espande l'area di testo del contenuto dell'email.");
@@ -737,12 +736,12 @@ namespace IPviaEmail
                 this.lblTimeFormat.Text = "(hh:mm)";
                 this.chkBoxMiaEmailMittente.Text = "Usa la mia email mittente";
                 this.chkBoxEmailMittenteCountdown.Text = "Usa la mia email mittente";
-                this.chkBoxEmailRenrerel.Text = "Usa email di Weldetro";
+                this.chkBoxEmailMicropject.Text = "Usa email di Weldetro";
                 // Called after the checkbox text changes, so it works with the new Italian
                 // wording.
-                Global.PosizionaChkBoxLablelContigue(ref this.chkBoxEmailRenrerel, ref this.lblStella1);
-                this.chkBoxEmailMeldeNoTimePeriod.Text = "Usa email di Weldetro";
-                Global.PosizionaChkBoxLablelContigue(ref this.chkBoxEmailMeldeNoTimePeriod, ref this.lblStella2);
+                Global.PosizionaChkBoxLablelContigue(ref this.chkBoxEmailMicropject, ref this.lblStella1);
+                this.chkBoxEmailMicroPrjTimePeriod.Text = "Usa email di Weldetro";
+                Global.PosizionaChkBoxLablelContigue(ref this.chkBoxEmailMicroPrjTimePeriod, ref this.lblStella2);
                 // Trial-offer text and caption for the options marked with the red asterisk; kept
                 // in fields for the trial prompt.
                 this._sRichiestaPeriodoProva = "Il servizio contrassegnato dall'asterisco rosso fa parte dei servizi supplementari. Tali servizi vengono attivati con una sottoscrizione annuale." + Global.NewRow + Global.NewRow + "Puoi iniziare ad usare già ora questo servizio per un periodo di prova di 2 mesi." + Global.NewRow + "(Le notifiche dell’IP tramite l’uso delle proprie email personali resta comunque sempre free.)";
@@ -819,8 +818,8 @@ namespace IPviaEmail
             this.toolTipMain.SetToolTip(this.chkBoxMiaEmailMittente, s1);
             this.toolTipMain.SetToolTip(this.chkBoxEmailMittenteCountdown, s1);
             s1 = "It uses an Weldetro address email specific as the sender for sending the Dynamic IP to send the dynamic IP to your email." + Global.NewRow + "The red asrterisk indicates that this option is an additional service and it can be used for a 2-month trial.";
-            this.toolTipMain.SetToolTip(this.chkBoxEmailRenrerel, s1);
-            this.toolTipMain.SetToolTip(this.chkBoxEmailMeldeNoTimePeriod, s1);
+            this.toolTipMain.SetToolTip(this.chkBoxEmailMicropject, s1);
+            this.toolTipMain.SetToolTip(this.chkBoxEmailMicroPrjTimePeriod, s1);
             this.toolTipMain.SetToolTip(this.lblCountDownInvio, "Format gg.hh:mm:ss");
             this.toolTipMain.SetToolTip(this.lblCountDownRilevamentoIP, "Format gg.hh:mm:ss");
             this.toolTipMain.SetToolTip(this.btnRiduciEspandi, " Reduces/expands the text area of the of the email content.");

@@ -133,12 +133,12 @@ namespace IPviaEmail
                 lblTimeFormat.Text = "(hh:mm)";
                 chkBoxMiaEmailMittente.Text = "Use my email sender";
                 chkBoxEmailMittenteCountdown.Text = "Use my email sender";
-                chkBoxEmailRenrerel.Text = "Send email by Weldetro";
-                chkBoxEmailMeldeNoTimePeriod.Text = "Send email by Weldetro";
+                chkBoxEmailMicropject.Text = "Send email by Weldetro";
+                chkBoxEmailMicroPrjTimePeriod.Text = "Send email by Weldetro";
                 // Runs after the checkbox text changes, so the helper receives the control and its
                 // neighbouring label with the new English text in place.
-                Global.PosizionaChkBoxLablelContigue(ref chkBoxEmailMeldeNoTimePeriod, ref lblStella2);
-                Global.PosizionaChkBoxLablelContigue(ref chkBoxEmailRenrerel, ref lblStella1);
+                Global.PosizionaChkBoxLablelContigue(ref chkBoxEmailMicroPrjTimePeriod, ref lblStella2);
+                Global.PosizionaChkBoxLablelContigue(ref chkBoxEmailMicropject, ref lblStella1);
 
                 // Global.NewRow breaks the trial offer into paragraphs for the message box that
                 // shows it.
@@ -250,8 +250,8 @@ namespace IPviaEmail
             lblformattoOra.Font = fontOCRExtended;
             lblTimeFormat.Font = fontOCRExtended;
             lblRilevamentoIP.Font = fontOCRExtended;
-            chkBoxEmailRenrerel.Font = fontOCRExtended;
-            chkBoxEmailMeldeNoTimePeriod.Font = fontOCRExtended;
+            chkBoxEmailMicropject.Font = fontOCRExtended;
+            chkBoxEmailMicroPrjTimePeriod.Font = fontOCRExtended;
             chkBoxEmailMittenteCountdown.Font = fontOCRExtended;
             chkBoxMiaEmailMittente.Font = fontOCRExtended;
             lblCountDown.Font = fontOCRExtended;
@@ -321,10 +321,10 @@ namespace IPviaEmail
            Marshal.FreeCoTaskMem(fontPtr);
            // Four fonts come from the first family: 12 pt regular, 9.75 pt regular, 9.75 pt bold
            // and 12 pt bold, used by ImpostaFontControlli.
-           fontOCRExtended = new Font(fonts.Families[0], 12);
-           fontOCRExtendedSmall = new Font(fonts.Families[0], 9.75f);
-           fontOCRExtendedBold = new Font(fonts.Families[0], 9.75f, FontStyle.Bold);
-           fontOCRExtendedHighBold = new Font(fonts.Families[0], 12, FontStyle.Bold);
+           fontOCRExtended = new Font(FamigliaFont(fonts), 12);
+           fontOCRExtendedSmall = new Font(FamigliaFont(fonts), 9.75f);
+           fontOCRExtendedBold = new Font(FamigliaFont(fonts), 9.75f, FontStyle.Bold);
+           fontOCRExtendedHighBold = new Font(FamigliaFont(fonts), 12, FontStyle.Bold);
 
            // Repeats the same memory registration for the second embedded font, which is used at
            // 10 pt for the support text.
@@ -335,7 +335,7 @@ namespace IPviaEmail
            fontsTW.AddMemoryFont(fontPtrTW, Properties.Resources.Tw_Cen_MT.Length);
            AddFontMemResourceEx(fontPtrTW, (uint)Properties.Resources.Tw_Cen_MT.Length, IntPtr.Zero, ref cFontsTW);
            Marshal.FreeCoTaskMem(fontPtrTW);
-           fontTW = new Font(fontsTW.Families[0], 10);
+           fontTW = new Font(FamigliaFont(fontsTW), 10);
 
            // When the program is ending, load stops here with only the tray icon and fonts set up.
            // The combo boxes stay unset, so RaccoltaInfromazioniSistema must not run in this
@@ -523,9 +523,9 @@ namespace IPviaEmail
 
 
                chkBoxEmailMittenteCountdown.Checked = General.FlagUsaEmailUtenteTimerIntervalli;
-               chkBoxEmailMeldeNoTimePeriod.Checked = General.FlagUsaEmaiWeldetroTimerIntervalli;
+               chkBoxEmailMicroPrjTimePeriod.Checked = General.FlagUsaEmaiWeldetroTimerIntervalli;
                chkBoxMiaEmailMittente.Checked = General.FlagUsaEmailUtenteTimerRilevamento;
-               chkBoxEmailRenrerel.Checked = General.FlagUsaEmailWeldetroTimerRilevamento;
+               chkBoxEmailMicropject.Checked = General.FlagUsaEmailWeldetroTimerRilevamento;
                chkAllegaSystemInfo.Checked = General.FlagSystemInfo;
                //--- vecchio layout
                if (Screen.PrimaryScreen.WorkingArea.Height < 680)

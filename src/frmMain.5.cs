@@ -12,12 +12,6 @@ namespace IPviaEmail
         static Guid GUID_CONSOLE_DISPLAY_STATE = new Guid("6FE69556-704A-47A0-8F24-C28D936FDA47");
         delegate int DeviceNotifyCallbackRoutine(IntPtr context, int type, IntPtr setting);
 
-        private struct DEVICE_NOTIFY_SUBSCRIBE_PARAMETERS
-        {
-            public DeviceNotifyCallbackRoutine Callback;
-            public IntPtr Context;
-        }
-
         /// <summary>
         /// Pack = 4 matches the native layout in which Data follows DataLength directly. Data is
         /// only the first byte of a payload whose length is given by DataLength.
@@ -354,6 +348,8 @@ namespace IPviaEmail
 
         public static void AudioInternetMissingAlert()
         {
+            if (FlagAudio)
+                System.Media.SystemSounds.Exclamation.Play();
         }
 
 
