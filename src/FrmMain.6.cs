@@ -203,9 +203,13 @@ namespace IPviaEmail
         private void btnRiduciEspandi_Click(object sender, EventArgs e)
         {
             _FlagRiduciAreaContenuto = !_FlagRiduciAreaContenuto;
-            txtContent.Height = _FlagRiduciAreaContenuto ? 44 : 122;
+            if (_FlagRiduciAreaContenuto)
+                _iAltezzaContenuto = txtContent.Height;
+            txtContent.Height = _FlagRiduciAreaContenuto ? _iAltezzaContenuto / 3 : _iAltezzaContenuto;
             btnRiduciEspandi.BackgroundImage = _FlagRiduciAreaContenuto ? Properties.Resources.espandi : Properties.Resources.riduci;
         }
+
+        private int _iAltezzaContenuto;
 
         private void lblPassword_Click(object sender, EventArgs e)
         {
@@ -226,7 +230,7 @@ namespace IPviaEmail
             txtIPObject.Text = "IP " + sIP;
             _sOggetto = "IP " + sIP + " " + txtObject.Text;
             _bVerificaCampi = true;
-            if (!VerificaCampi(true))
+            if (!VerificaCampi(false))
                 return false;
 
             txtInfo.AppendText(Global.NewRow + _sInfoInvioEmail);

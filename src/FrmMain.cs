@@ -778,7 +778,10 @@ namespace IPviaEmail
                 // The it-IT culture controls the culture-dependent mask characters, such as
                 // separators, in mskTxtTime only; mskTxtTimeRilevamento keeps its own culture.
                 System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("it-IT");
+                // Mono's MaskedTextBox clears its text when Culture is set; .NET keeps it.
+                string sTempo = mskTxtTime.Text;
                 this.mskTxtTime.Culture = ci;
+                mskTxtTime.Text = sTempo;
             }
 
             catch (Exception Ex)

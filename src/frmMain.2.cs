@@ -186,7 +186,10 @@ namespace IPviaEmail
                 // The masked time box uses US English culture, which decides how its mask
                 // separators are shown and read.
                 System.Globalization.CultureInfo cEN = new System.Globalization.CultureInfo("en-Us");
+                // Mono's MaskedTextBox clears its text when Culture is set; .NET keeps it.
+                string sTempo = mskTxtTime.Text;
                 mskTxtTime.Culture = cEN;
+                mskTxtTime.Text = sTempo;
             }
             catch (Exception Ex)
             {
