@@ -3,27 +3,17 @@
  * la versione pubblicata e la confronta con quella del programma.
  */
 using System;
-using System.Drawing;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace IPviaEmail
 {
-    public class FrmAggiornamento : Form
+    public partial class FrmAggiornamento : Form
     {
-        public Label lblEsito = new Label();
-
         public FrmAggiornamento()
         {
-            ClientSize = new Size(420, 90);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            lblEsito.SetBounds(12, 12, 396, 66);
-            Controls.Add(lblEsito);
-            VisibleChanged += FrmAggiornamento_VisibleChanged;
+            InitializeComponent();
         }
 
         private static string LeggiPagina(string sIndirizzo)
