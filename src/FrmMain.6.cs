@@ -475,7 +475,7 @@ namespace IPviaEmail
         #region menù ? e impostazioni
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmAbout.ShowDialog();
+            // la voce "?" apre soltanto il suo menù: la finestra Info è la voce "Info su IP via Email"
         }
 
         private void descrizioneToolStripMenuItem_Click(object sender, EventArgs e)

@@ -49,7 +49,7 @@ namespace IPviaEmail
         public static string EmailOggetto = string.Empty;
         public static string EmailContenuto = string.Empty;
         public static string EmailMinuti = "60";
-        public static string EmailMinuti_xRilevamento = "10";
+        public static string EmailMinuti_xRilevamento = "05";
         public static bool SwitchIPTimePeriod = false;
         public static bool SwitchIPDetectionChange = false;
         public static bool FlagUsaEmailUtenteTimerIntervalli = true;

@@ -57,6 +57,13 @@ namespace IPviaEmail.Tests
             Assert.That(W.Campo<CheckBox>("chkSSL").Checked, Is.True);
             Assert.That(W.Campo<RadioButton>("rdOff").Checked, Is.True);
             Assert.That(W.Campo<TextBox>("txtEmailTo").Text.Trim(), Is.EqualTo("name@recipient.org").Or.EqualTo("nome@destinatario.org"));
+            W.Clic("toolStripMenuItemTermina_Click");
+            W.Dispose();
+            typeof(General).TypeInitializer.Invoke(null, null);
+            General.PathConfigurazione = Path.Combine(Esecutore.Cartella, "config", "IPviaEmail.cfg");
+            W = new Finestra();
+            Assert.That(W.Campo<MaskedTextBox>("mskTxtTimeRilevamento").Text, Is.EqualTo("05"));
+            Assert.That(W.Campo<MaskedTextBox>("mskTxtTime").Text, Is.EqualTo("01:00"));
         }
 
         [Test]

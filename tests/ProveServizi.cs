@@ -107,7 +107,7 @@ namespace IPviaEmail.Tests
         {
             W = new Finestra();
             W.Clic("ToolStripMenuFlagItaliano_Click");
-            foreach (string voce in new[] { "aboutToolStripMenuItem_Click", "descrizioneToolStripMenuItem_Click", "supportoToolStripMenuItem_Click", "toolStripMenuLicenza_Click", "controllaAggiornamentiToolStripMenuItem_Click" })
+            foreach (string voce in new[] { "informazioniSuIPviaEmailToolStripMenuItem_Click", "descrizioneToolStripMenuItem_Click", "supportoToolStripMenuItem_Click", "toolStripMenuLicenza_Click", "controllaAggiornamentiToolStripMenuItem_Click" })
                 W.Clic(voce);
             Assert.That(Dialoghi.Testi[0], Does.StartWith("Info su IP via Email").And.Contain("Versione " + General.VersioneApplicazione));
             Assert.That(Dialoghi.Testi[1], Does.StartWith("Descrizione").And.Contain("rileva l'indirizzo IP esterno"));
