@@ -294,7 +294,7 @@ namespace IPviaEmail
             if (int.TryParse(mskTxtTimeRilevamento.Text.Trim(), out iMin))
             {
                 _iMinuti_xRilevamento = iMin;
-                _sMinuti_xRilevamento = iMin.ToString();
+                _sMinuti_xRilevamento = iMin.ToString("00");
                 General.EmailMinuti_xRilevamento = _sMinuti_xRilevamento;
                 General.HoursOfDetectPeriod = iMin / 60;
                 General.MinutesOfDetectPeriod = iMin % 60;

@@ -84,6 +84,8 @@ namespace IPviaEmail.Tests
             W.Campo<TextBox>("txtObject").Text = "casa";
             W.Campo<TextBox>("txtContent").Text = "riga uno\r\nriga due";
             W.Campo<MaskedTextBox>("mskTxtTime").Text = "01:30";
+            W.Campo<MaskedTextBox>("mskTxtTimeRilevamento").Text = "07";
+            W.Clic("mskTxtTimeRilevamento_Leave");
             W.Campo<RadioButton>("rdOn").Checked = true;
             W.Clic("chkBoxEmailMittenteCountdown_CheckedChanged");
             W.Clic("toolStripMenuItemTermina_Click");
@@ -102,6 +104,7 @@ namespace IPviaEmail.Tests
             Assert.That(W.Campo<TextBox>("txtContent").Text, Is.EqualTo("riga uno\r\nriga due"));
             Assert.That(W.Campo<RadioButton>("rdOn").Checked, Is.True);
             Assert.That(W.Campo<MaskedTextBox>("mskTxtTime").Text, Is.EqualTo("01:30"));
+            Assert.That(W.Campo<MaskedTextBox>("mskTxtTimeRilevamento").Text, Is.EqualTo("07"));
             Assert.That(Dialoghi.Testi, Is.Empty);
         }
 
