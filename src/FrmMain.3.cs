@@ -1342,6 +1342,46 @@ namespace IPviaEmail
 
 
         /// <summary>
+        /// Prepara l'invio con la casella dell'utente: verifica dei campi, riga di log, salvataggio
+        /// dei dati e informazioni di sistema.
+        /// </summary>
+        /// <returns>il messaggio dell'email, null se i campi non sono validi.</returns>
+        private string PreparaEmailUtente()
+        {
+            _bVerificaCampi = true;
+            if (!VerificaCampi(false))
+            {
+                return null;
+            }
+
+            // send email start
+
+            string sInfo = _sInfoInvioEmail;
+            txtInfo.AppendText(Global.NewRow + sInfo);
+            General.WriteLogFile(sInfo);
+            
+
+            SalvaDatiEmail();
+
+            //consentire a IPviaEmail di visualizzare le modifiche sull'interfaccia di IPviaEmail
+            System.Windows.Forms.Application.DoEvents();
+
+            // send email with
+            // attached system
+            // informations
+
+            string sInfoSystem = string.Empty;
+
+            if (chkAllegaSystemInfo.Checked)
+            {
+                sInfoSystem = RaccoltaInfromazioniSistema();
+            }
+
+            //c'è sempre.  
+            return txtContent.Text + "<br /> " + sInfoSystem;
+        }
+
+        /// <summary>
         /// Setting the mailer for sending email.
         /// </summary>
         /// <param name="sIP">your external ip-address</param>
@@ -1367,37 +1407,11 @@ namespace IPviaEmail
                 if ((rdRilevamentoOn.Checked && chkBoxMiaEmailMittente.Checked) ||
                     (rdOn.Checked && chkBoxEmailMittenteCountdown.Checked))//invio email utente
                 {
-                    _bVerificaCampi = true;
-                    if (!VerificaCampi(false))
+                    string sMessaggio = PreparaEmailUtente();
+                    if (sMessaggio == null)
                     {
                         return false;
                     }
-
-                    // send email start
-
-                    sInfo = _sInfoInvioEmail;
-                    txtInfo.AppendText(Global.NewRow + sInfo);
-                    General.WriteLogFile(sInfo);
-                    
-
-                    SalvaDatiEmail();
-
-                    //consentire a IPviaEmail di visualizzare le modifiche sull'interfaccia di IPviaEmail
-                    System.Windows.Forms.Application.DoEvents();
-
-                    // send email with
-                    // attached system
-                    // informations
-
-                    string sInfoSystem = string.Empty;
-
-                    if (chkAllegaSystemInfo.Checked)
-                    {
-                        sInfoSystem = RaccoltaInfromazioniSistema();
-                    }
-
-                    //c'è sempre.  
-                    string sMessaggio = txtContent.Text + "<br /> " + sInfoSystem;
 
 
                     if (General.IsConnectedToInternet())

@@ -229,20 +229,11 @@ namespace IPviaEmail
 
             txtIPObject.Text = "IP " + sIP;
             _sOggetto = "IP " + sIP + " " + txtObject.Text;
-            _bVerificaCampi = true;
-            if (!VerificaCampi(false))
+            string sMessaggio = PreparaEmailUtente();
+            if (sMessaggio == null)
                 return false;
 
-            txtInfo.AppendText(Global.NewRow + _sInfoInvioEmail);
-            General.WriteLogFile(_sInfoInvioEmail);
-            SalvaDatiEmail();
-            Application.DoEvents();
-
-            string sInfoSystem = string.Empty;
-            if (chkAllegaSystemInfo.Checked)
-                sInfoSystem = RaccoltaInfromazioniSistema();
-
-            return InviaEmail(false, _sDestinatario, _sMittente, _sSMTP, _sOggetto, _sPW, chkSSL.Checked, txtContent.Text + "<br /> " + sInfoSystem);
+            return InviaEmail(false, _sDestinatario, _sMittente, _sSMTP, _sOggetto, _sPW, chkSSL.Checked, sMessaggio);
         }
 
         private void timerSendButton_Tick(object sender, EventArgs e)

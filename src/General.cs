@@ -387,10 +387,13 @@ namespace IPviaEmail
             InizializzaItemsCombo(cmbxUsers, colore, "User name", "User domain", "Interactive");
         }
 
+        private static DriveInfo[] DischiPronti()
+        {
+            return DriveInfo.GetDrives().Where(d => d.IsReady).ToArray();
+        }
+
         private static string ValoreInfo(string sVoce)
         {
-            NetworkInterface[] schede = NetworkInterface.GetAllNetworkInterfaces();
-            DriveInfo[] dischi = DriveInfo.GetDrives().Where(d => d.IsReady).ToArray();
             switch (sVoce)
             {
                 case "Processor count": return Environment.ProcessorCount.ToString();
@@ -401,16 +404,16 @@ namespace IPviaEmail
                 case "System directory": return Environment.SystemDirectory;
                 case "CLR version": return Environment.Version.ToString();
                 case "Uptime": return TimeSpan.FromMilliseconds(Environment.TickCount & int.MaxValue).ToString(@"d\.hh\:mm\:ss");
-                case "Drives": return string.Join(", ", dischi.Select(d => d.Name));
-                case "Drive labels": return string.Join(", ", dischi.Select(d => d.VolumeLabel).Where(l => l.Length > 0));
-                case "Free space": return string.Join(", ", dischi.Select(d => d.Name + " " + (d.AvailableFreeSpace / 1048576) + " MB"));
+                case "Drives": return string.Join(", ", DischiPronti().Select(d => d.Name));
+                case "Drive labels": return string.Join(", ", DischiPronti().Select(d => d.VolumeLabel).Where(l => l.Length > 0));
+                case "Free space": return string.Join(", ", DischiPronti().Select(d => d.Name + " " + (d.AvailableFreeSpace / 1048576) + " MB"));
                 case "Working set": return (Environment.WorkingSet / 1048576) + " MB";
                 case "Managed memory": return (GC.GetTotalMemory(false) / 1048576) + " MB";
                 case "Page size": return Environment.SystemPageSize.ToString();
                 case "Host name": return Dns.GetHostName();
                 case "Domain name": return IPGlobalProperties.GetIPGlobalProperties().DomainName;
-                case "IP addresses": return string.Join(", ", schede.SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(a => a.Address.ToString()));
-                case "MAC addresses": return string.Join(", ", schede.Select(n => n.GetPhysicalAddress().ToString()).Where(m => m.Length > 0));
+                case "IP addresses": return string.Join(", ", NetworkInterface.GetAllNetworkInterfaces().SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(a => a.Address.ToString()));
+                case "MAC addresses": return string.Join(", ", NetworkInterface.GetAllNetworkInterfaces().Select(n => n.GetPhysicalAddress().ToString()).Where(m => m.Length > 0));
                 case "User name": return Environment.UserName;
                 case "User domain": return Environment.UserDomainName;
                 case "Interactive": return Environment.UserInteractive.ToString();

@@ -324,10 +324,11 @@ namespace IPviaEmail
            Marshal.FreeCoTaskMem(fontPtr);
            // Four fonts come from the first family: 12 pt regular, 9.75 pt regular, 9.75 pt bold
            // and 12 pt bold, used by ImpostaFontControlli.
-           fontOCRExtended = new Font(FamigliaFont(fonts), 12);
-           fontOCRExtendedSmall = new Font(FamigliaFont(fonts), 9.75f);
-           fontOCRExtendedBold = new Font(FamigliaFont(fonts), 9.75f, FontStyle.Bold);
-           fontOCRExtendedHighBold = new Font(FamigliaFont(fonts), 12, FontStyle.Bold);
+           FontFamily famigliaOCR = FamigliaFont(fonts);
+           fontOCRExtended = new Font(famigliaOCR, 12);
+           fontOCRExtendedSmall = new Font(famigliaOCR, 9.75f);
+           fontOCRExtendedBold = new Font(famigliaOCR, 9.75f, FontStyle.Bold);
+           fontOCRExtendedHighBold = new Font(famigliaOCR, 12, FontStyle.Bold);
 
            // Repeats the same memory registration for the second embedded font, which is used at
            // 10 pt for the support text.
