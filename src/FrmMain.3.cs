@@ -527,6 +527,9 @@ namespace IPviaEmail
             txtSMTP.Text = General.EmailSMTP;
             mskTxtBxPorta.Text = General.EmailPortaSMTP;
             chkSSL.Checked = bool.Parse(General.EmailSSL);
+            _sDestinatario = General.EmailDestinatario;
+            _sMittente = General.EmailMittente;
+            _sSMTP = General.EmailSMTP;
             _sPW = General.EmailPassword;
             txtPassword.Text = General.EmailPassword;
             txtObject.Text = General.EmailOggetto;

@@ -208,6 +208,8 @@ namespace IPviaEmail
                 if (f != null && _CampiConfigurazione.Contains(campo))
                     f.SetValue(null, Convert.ChangeType(valore, f.FieldType, CultureInfo.InvariantCulture));
             }
+            // il conto alla rovescia salvato riprende solo se la modalità a intervalli era attiva
+            FlagEsecuzioneCaricamentoFileConfig_xTimerCountDown = SwitchIPTimePeriod;
         }
         #endregion
 

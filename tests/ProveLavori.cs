@@ -53,6 +53,35 @@ namespace IPviaEmail.Tests
         }
 
         [Test]
+        public void AvvioAllAccesso_RiprendeIlCountDownSalvatoESpedisceAiDestinatariSalvati()
+        {
+            General.EmailDestinatario = "tizio@example.org,sempronio@example.org";
+            General.EmailMittente = "caio@example.org";
+            General.EmailSMTP = "127.0.0.1";
+            General.EmailPortaSMTP = "12525";
+            General.EmailSSL = "False";
+            General.EmailPassword = "segreta";
+            General.EmailMinuti = "3";
+            General.MinutesOfTimePeriod = 3;
+            General.SwitchIPTimePeriod = true;
+            General.SecondsTimeCountDown = "2";
+            General.SalvaConfigurazione();
+            typeof(General).TypeInitializer.Invoke(null, null);
+            General.PathConfigurazione = Path.Combine(Esecutore.Cartella, "config", "IPviaEmail.cfg");
+
+            W = new Finestra("on");
+            Assert.That(W.Log, Does.Contain("Resumption of service for sending emails").Or.Contain("Ripresa del servizio di invio delle email"));
+            DateTime limite = DateTime.Now.AddSeconds(20);
+            while (Posta.Messaggi().Count == 0 && DateTime.Now < limite)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.That(Posta.Messaggi().Count, Is.EqualTo(1), "sent when the saved 2 seconds ran out, not after 3 minutes");
+            Assert.That(Posta.Messaggi()[0], Does.Contain("To: tizio@example.org, sempronio@example.org"));
+        }
+
+        [Test]
         public void InvioAllaVariazione_SpedisceSoloQuandoLIPCambia()
         {
             W = new Finestra();
