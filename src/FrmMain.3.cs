@@ -62,8 +62,8 @@ namespace IPviaEmail
                 if (esito != "Send email OK.")
                 {
                     // The second attempt is made only for the relay account, through another
-                    // server on port 25 without SSL. An exception from it is swallowed, so esito
-                    // keeps the first failure message.
+                    // server on port 25 with SSL (STARTTLS). An exception from it becomes esito, so
+                    // the log shows the cause of the last failure.
                     if (blnEmailWeldetro)
                     {
                         sIndirizzoServer = "mail.mailrelay.example";
@@ -79,11 +79,11 @@ namespace IPviaEmail
                             esito = ClassEmail.Email(sMessaggio, sOggetto, sIndirizzoDestinatario,
                                        General.DecriptaStringa(global::IPviaEmail.Properties.Resources.ipviaemail_addr_email),
                                        General.DecriptaStringa(global::IPviaEmail.Properties.Resources.ipviaemail_addr),
-                                       sIndirizzoServer, false, iPort);
+                                       sIndirizzoServer, true, iPort);
                         }
                         catch(Exception ex)
                         {
-                            string error = ex.Message;
+                            esito = ex.Message;
                         }
                     }
                 }
@@ -719,7 +719,7 @@ namespace IPviaEmail
             // The pattern is lowercase only, which is why the callers lowercase the field first.
             // The domain must have a dot and end in 2-3 letters. Input equal to or containing the
             // placeholder default is rejected too.
-            emailRegex = new System.Text.RegularExpressions.Regex(@"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+[\.]([a-z0-9-]+)*([a-z]{2,3})$");
+            emailRegex = new System.Text.RegularExpressions.Regex(@"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*[\.]([a-z0-9-]+)*([a-z]{2,3})$");
 
             System.Text.RegularExpressions.Match emailMatch;
             emailMatch = emailRegex.Match(sEmail);
@@ -762,14 +762,14 @@ namespace IPviaEmail
             // If the label is still unset (text not loaded), the check fails without any message.
             if (_sLabelEmailTo != null)
             {
-                // The field may hold several comma-separated recipients; each must pass. Entries
-                // are not trimmed, so a space after a comma fails the pattern.
+                // The field may hold several comma-separated recipients; each must pass once
+                // trimmed, so a space after a comma is allowed.
                 string[] sDestinatariArray = sSplit.Split(',');
 
                 foreach(string sRec in sDestinatariArray)
                 {
                     // The placeholder checks test the whole field, not each entry.
-                    if (!VerificaIndirizzoEmail(sRec, _sDefaultDestinatario, _sLabelEmailTo, blnSilent) ||
+                    if (!VerificaIndirizzoEmail(sRec.Trim(), _sDefaultDestinatario, _sLabelEmailTo, blnSilent) ||
                     txtEmailTo.Text.Trim() == "name@recipient.org" ||
                     txtEmailTo.Text.Trim() == "nome@destinatario.org")
                     {

@@ -8,6 +8,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -22,6 +23,15 @@ namespace IPviaEmail
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                // I blocchi dei font restano finché le raccolte li usano; la seconda chiamata non li libera di nuovo.
+                fonts.Dispose();
+                fontsTW.Dispose();
+                Marshal.FreeCoTaskMem(fontPtr);
+                Marshal.FreeCoTaskMem(fontPtrTW);
+                fontPtr = fontPtrTW = IntPtr.Zero;
+            }
         }
 
         /// <summary>

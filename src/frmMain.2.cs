@@ -54,9 +54,10 @@ namespace IPviaEmail
                 ToolStripMenuItemSistema.Text = "System";
                 aiutoInLineaToolStripMenuItem.Text = "Help online";
 
-                // Adds the standard footer text built in Load to the security content. This relies
-                // on Load having filled _sbContenutoEmailStandardSicurezza before the language
-                // routine runs.
+                // Replaces the security content with the standard footer text built in Load, so
+                // repeated calls do not stack footers. This relies on Load having filled
+                // _sbContenutoEmailStandardSicurezza before the language routine runs.
+                _sbContenutoSicurezzaInfoIPviaEmail.Clear();
                 _sbContenutoSicurezzaInfoIPviaEmail.AppendLine(_sbContenutoEmailStandardSicurezza.ToString());
 
                 this.Text = General.NomeApplicazione + " " + General.VersioneApplicazione + " Freemium";
@@ -204,6 +205,8 @@ namespace IPviaEmail
         /// </summary>
         private System.Drawing.Text.PrivateFontCollection fonts = new System.Drawing.Text.PrivateFontCollection(); 
         private System.Drawing.Text.PrivateFontCollection fontsTW = new System.Drawing.Text.PrivateFontCollection();
+        private IntPtr fontPtr;
+        private IntPtr fontPtrTW;
 
         private string _sDefaultDestinatario = string.Empty;
         private string _sDefaultMittente = string.Empty;
@@ -313,15 +316,14 @@ namespace IPviaEmail
            //---------------------------------
            byte[] fontData = Properties.Resources.OCRAEXT;
            // Copies the embedded font bytes into unmanaged memory. They are registered with the
-           // GDI+ collection and with GDI through AddFontMemResourceEx, and the block is released
-           // only after both calls.
-           IntPtr fontPtr = Marshal.AllocCoTaskMem(fontData.Length);
+           // GDI+ collection and with GDI through AddFontMemResourceEx; the GDI+ collection reads
+           // the block while it lives, so the block is released in Dispose.
+           fontPtr = Marshal.AllocCoTaskMem(fontData.Length);
            Marshal.Copy(fontData, 0, fontPtr, fontData.Length);
            // Receives from AddFontMemResourceEx the number of fonts it added.
            uint cFonts = 0;
            fonts.AddMemoryFont(fontPtr, Properties.Resources.OCRAEXT.Length);
            AddFontMemResourceEx(fontPtr, (uint)Properties.Resources.OCRAEXT.Length, IntPtr.Zero, ref cFonts);
-           Marshal.FreeCoTaskMem(fontPtr);
            // Four fonts come from the first family: 12 pt regular, 9.75 pt regular, 9.75 pt bold
            // and 12 pt bold, used by ImpostaFontControlli.
            FontFamily famigliaOCR = FamigliaFont(fonts);
@@ -333,12 +335,11 @@ namespace IPviaEmail
            // Repeats the same memory registration for the second embedded font, which is used at
            // 10 pt for the support text.
            byte[] fontDataTW = Properties.Resources.Tw_Cen_MT;
-           IntPtr fontPtrTW = Marshal.AllocCoTaskMem(fontDataTW.Length);
+           fontPtrTW = Marshal.AllocCoTaskMem(fontDataTW.Length);
            Marshal.Copy(fontDataTW, 0, fontPtrTW, fontDataTW.Length);
            uint cFontsTW = 0;
            fontsTW.AddMemoryFont(fontPtrTW, Properties.Resources.Tw_Cen_MT.Length);
            AddFontMemResourceEx(fontPtrTW, (uint)Properties.Resources.Tw_Cen_MT.Length, IntPtr.Zero, ref cFontsTW);
-           Marshal.FreeCoTaskMem(fontPtrTW);
            fontTW = new Font(FamigliaFont(fontsTW), 10);
 
            // When the program is ending, load stops here with only the tray icon and fonts set up.

@@ -141,14 +141,13 @@ namespace IPviaEmail
             if (DaAltoInBasso)
             {
                 // When placing below, the button sits DistanzaY pixels under the combo's bottom
-                // edge. When placing above, it is shifted up by the combo's height, not the
-                // button's.
+                // edge; when placing above, its bottom edge sits DistanzaY pixels over the combo.
                 y = combo.Location.Y + combo.Size.Height + DistanzaY;
 
             }
             else
             {
-                y = combo.Location.Y - combo.Size.Height - DistanzaY;
+                y = combo.Location.Y - rdBtn.Size.Height - DistanzaY;
             }
 
             if (FiancoSinistro)

@@ -20,7 +20,6 @@ namespace IPviaEmail.Tests
             {
                 new { Campo = "txtEmailTo", Valore = "", Messaggio = "'Email to'" },
                 new { Campo = "txtEmailTo", Valore = "tizio@@example", Messaggio = "'tizio@@example' is not a valid address" },
-                new { Campo = "txtEmailTo", Valore = "a@example.org, b@example.org", Messaggio = "' b@example.org' is not a valid address" },
                 new { Campo = "txtEmailFrom", Valore = "name@sender.org", Messaggio = "'Email from'" },
                 new { Campo = "txtSMTP", Valore = " smtp.provider.org", Messaggio = "Specify a correct SMTP address" },
                 new { Campo = "txtPassword", Valore = "   ", Messaggio = "Enter a password in the field 'Password'" },
@@ -34,9 +33,9 @@ namespace IPviaEmail.Tests
                 Assert.That(Dialoghi.Testi.Single(), Does.Contain(caso.Messaggio), caso.Campo + "=" + caso.Valore);
             }
             Assert.That(Posta.Messaggi(), Is.Empty);
-            W.CompilaCampi("a@example.org,b@example.org");
+            W.CompilaCampi("a@example.org,b@mail.example.co.uk");
             W.Clic("btnSend_Click");
-            Assert.That(Posta.Messaggi().Single(), Does.Contain("b@example.org"));
+            Assert.That(Posta.Messaggi().Single(), Does.Contain("b@mail.example.co.uk"));
         }
 
         [Test]
