@@ -7,24 +7,6 @@ using System.Windows.Forms;
 
 namespace IPviaEmail
 {
-    public partial class FrmMain : Form
-    {
-        static Guid GUID_CONSOLE_DISPLAY_STATE = new Guid("6FE69556-704A-47A0-8F24-C28D936FDA47");
-        delegate int DeviceNotifyCallbackRoutine(IntPtr context, int type, IntPtr setting);
-
-        /// <summary>
-        /// Pack = 4 matches the native layout in which Data follows DataLength directly. Data is
-        /// only the first byte of a payload whose length is given by DataLength.
-        /// </summary>
-        [StructLayout(LayoutKind.Sequential, Pack = 4)]
-        private struct POWERBROADCAST_SETTING
-        {
-            public Guid PowerSetting;
-            public uint DataLength;
-            public byte Data;
-        }
-    }
-
     static internal class Global
     {
         static enLingua _Lingua;
