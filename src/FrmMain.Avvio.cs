@@ -3,7 +3,7 @@
  * startup, builds a URL for the subscription page and gathers the system details that can go into
  * an e-mail. At load, fonts are read from embedded resources and the six detail combo boxes are
  * built. Items the user picked earlier are marked with a highlight colour, and
- * RaccoltaInfromazioniSistema later reads that colour to decide what to include. The language
+ * RaccoltaInformazioniSistema later reads that colour to decide what to include. The language
  * routine runs twice during load, before and after the saved configuration is read, so the
  * placeholder addresses and texts match the loaded state. Much of the shared state lives in static
  * General and Global members.
@@ -138,8 +138,8 @@ namespace IPviaEmail
                 chkBoxEmailMicroPrjTimePeriod.Text = "Send email by Weldetro";
                 // Runs after the checkbox text changes, so the helper receives the control and its
                 // neighbouring label with the new English text in place.
-                Global.PosizionaChkBoxLablelContigue(ref chkBoxEmailMicroPrjTimePeriod, ref lblStella2);
-                Global.PosizionaChkBoxLablelContigue(ref chkBoxEmailMicropject, ref lblStella1);
+                Global.PosizionaChkBoxLabelContigue(ref chkBoxEmailMicroPrjTimePeriod, ref lblStella2);
+                Global.PosizionaChkBoxLabelContigue(ref chkBoxEmailMicropject, ref lblStella1);
 
                 // Global.NewRow breaks the trial offer into paragraphs for the message box that
                 // shows it.
@@ -343,7 +343,7 @@ namespace IPviaEmail
            fontTW = new Font(FamigliaFont(fontsTW), 10);
 
            // When the program is ending, load stops here with only the tray icon and fonts set up.
-           // The combo boxes stay unset, so RaccoltaInfromazioniSistema must not run in this
+           // The combo boxes stay unset, so RaccoltaInformazioniSistema must not run in this
            // state.
            if (General.FineProgramma)
            {
@@ -698,7 +698,7 @@ namespace IPviaEmail
         /// adds its name in capitals, the InsertInfo text and blank lines. The combo boxes must
         /// already exist, which Load ensures unless it returned early.
         /// </summary>
-        private string RaccoltaInfromazioniSistema()
+        private string RaccoltaInformazioniSistema()
         {
             string s = "";
 

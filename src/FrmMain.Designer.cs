@@ -82,7 +82,7 @@ namespace IPviaEmail
             this.contextMenuStripNotify = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemInterfaccia = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemTermina = new System.Windows.Forms.ToolStripMenuItem();
-            this.timerConuntDownRilevamento = new System.Windows.Forms.Timer(this.components);
+            this.timerCountDownRilevamento = new System.Windows.Forms.Timer(this.components);
             this.chkSSL = new System.Windows.Forms.CheckBox();
             this.timerNotifyIcon = new System.Windows.Forms.Timer(this.components);
             this.toolTipMain = new System.Windows.Forms.ToolTip(this.components);
@@ -691,7 +691,7 @@ namespace IPviaEmail
             this.lblRilevamentoIP.Size = new System.Drawing.Size(143, 20);
             this.lblRilevamentoIP.TabIndex = 4;
             this.lblRilevamentoIP.Text = "Rilevamento IP tra:";
-            this.lblRilevamentoIP.Click += new System.EventHandler(this.lblInvio_Click);
+            this.lblRilevamentoIP.Click += new System.EventHandler(this.lblRilevamentoIP_Click);
             // 
             // lblformattoOra
             // 
@@ -794,10 +794,10 @@ namespace IPviaEmail
             this.toolStripMenuItemTermina.Text = "Esci";
             this.toolStripMenuItemTermina.Click += new System.EventHandler(this.toolStripMenuItemTermina_Click);
             // 
-            // timerConuntDownRilevamento
+            // timerCountDownRilevamento
             // 
-            this.timerConuntDownRilevamento.Interval = 1000;
-            this.timerConuntDownRilevamento.Tick += new System.EventHandler(this.timerConuntDownRilevamento_Tick);
+            this.timerCountDownRilevamento.Interval = 1000;
+            this.timerCountDownRilevamento.Tick += new System.EventHandler(this.timerCountDownRilevamento_Tick);
             // 
             // chkSSL
             // 

@@ -317,7 +317,7 @@ namespace IPviaEmail
             }
             General.SwitchIPDetectionChange = true;
             General.PrimoAvvio = false;
-            _dtDetectIPTergetTime = DateTime.Now.AddMinutes(_iMinuti_xRilevamento);
+            _dtDetectIPTargetTime = DateTime.Now.AddMinutes(_iMinuti_xRilevamento);
             lblCountDownRilevamentoIP.Text = "--:--:--";
             if (!pctBoxInternetMissing.Visible)
                 Sottoscrizione_o_Informa_Connessione_Interrotta(false);
@@ -332,14 +332,14 @@ namespace IPviaEmail
 
             if (!General.FlagCaricamentoDati)
                 SalvaDatiEmail();
-            timerConuntDownRilevamento.Enabled = true;
+            timerCountDownRilevamento.Enabled = true;
             timerNotifyIcon.Enabled = true;
             FrmMain_Activated(null, null);
         }
 
         private void rdRilevamentoOff_CheckedChanged(object sender, EventArgs e)
         {
-            timerConuntDownRilevamento.Enabled = false;
+            timerCountDownRilevamento.Enabled = false;
             if (rdRilevamentoOff.Checked && !General.FlagCaricamentoDati)
             {
                 General.SwitchIPDetectionChange = false;
@@ -361,16 +361,16 @@ namespace IPviaEmail
         /// Count-down del rilevamento: allo scadere legge l'IP e lo spedisce solo se diverso
         /// dall'ultimo indicato nell'oggetto.
         /// </summary>
-        private void timerConuntDownRilevamento_Tick(object sender, EventArgs e)
+        private void timerCountDownRilevamento_Tick(object sender, EventArgs e)
         {
-            TimeSpan ts = _dtDetectIPTergetTime.Subtract(DateTime.Now);
+            TimeSpan ts = _dtDetectIPTargetTime.Subtract(DateTime.Now);
             if (ts < TimeSpan.Zero)
                 ts = TimeSpan.Zero;
             lblCountDownRilevamentoIP.Text = ts.ToString(@"hh\:mm\:ss");
             if (ts > TimeSpan.Zero)
                 return;
 
-            _dtDetectIPTergetTime = DateTime.Now.AddMinutes(_iMinuti_xRilevamento);
+            _dtDetectIPTargetTime = DateTime.Now.AddMinutes(_iMinuti_xRilevamento);
             if (!VerificaConnessioneInternetPerInvioEmail())
                 return;
             string sIP = AcquireIPAddress.GetExternalIP();
@@ -380,11 +380,11 @@ namespace IPviaEmail
             InvioEmail(sIP);
         }
 
-        private void lblInvio_Click(object sender, EventArgs e)
+        private void lblRilevamentoIP_Click(object sender, EventArgs e)
         {
             // rileva subito al prossimo secondo
             if (rdRilevamentoOn.Checked)
-                _dtDetectIPTergetTime = DateTime.Now;
+                _dtDetectIPTargetTime = DateTime.Now;
         }
         #endregion
 

@@ -1377,7 +1377,7 @@ namespace IPviaEmail
 
             if (chkAllegaSystemInfo.Checked)
             {
-                sInfoSystem = RaccoltaInfromazioniSistema();
+                sInfoSystem = RaccoltaInformazioniSistema();
             }
 
             //c'è sempre.  
@@ -1464,7 +1464,7 @@ namespace IPviaEmail
 
                     if (chkAllegaSystemInfo.Checked)
                     {
-                        sInfoSystem = RaccoltaInfromazioniSistema();
+                        sInfoSystem = RaccoltaInformazioniSistema();
                     }
 
                     if (Global.Lingua == Global.enLingua.Italiano)

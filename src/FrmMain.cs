@@ -128,7 +128,7 @@ namespace IPviaEmail
                 _recipient.Callback = HandlerCallback;
                 _recipient.Context = IntPtr.Zero;
                 // Starts at zero; the native call writes the registration handle here.
-                IntPtr recipientPtr = new IntPtr();
+                IntPtr registrationHandle = new IntPtr();
 
                 // The GUID goes by ref because the import takes ref Guid, so it must be a field
                 // rather than a constant.
@@ -136,13 +136,13 @@ namespace IPviaEmail
                     ref GUID_CONSOLE_DISPLAY_STATE,
                     DEVICE_NOTIFY_CALLBACK,
                     ref _recipient,
-                    ref recipientPtr);
+                    ref registrationHandle);
                 // Zero means success, and only then is the handle saved; after a failure _handle
                 // keeps its previous value.
                 if (result == 0)
                 {
                     // Success.
-                    _handle = recipientPtr;
+                    _handle = registrationHandle;
                     return;
                 }
                 else
@@ -313,7 +313,7 @@ namespace IPviaEmail
 
         private bool _SwitchDebug;
 
-        private bool _FlagChiusraPerDisinstallazione;
+        private bool _FlagChiusuraPerDisinstallazione;
         private string _sDestinatario;
         private string _sMittente;
         private string _sSMTP;
@@ -370,7 +370,7 @@ namespace IPviaEmail
         private DateTime _dtTimeRange;
         private DateTime _dtCountDown;
         private DateTime _dtDetectIPCountUP;
-        private DateTime _dtDetectIPTergetTime;
+        private DateTime _dtDetectIPTargetTime;
         private System.Windows.Forms.FormWindowState _windowsState;
         private FrmAbout frmAbout;
         private FrmSupport frmSupport;
@@ -445,7 +445,7 @@ namespace IPviaEmail
         private System.Windows.Forms.Label lblCountDown;
         private System.Windows.Forms.Label lblCountDownRilevamentoIP;
         private System.Windows.Forms.Label lblRilevamentoIP;
-        private System.Windows.Forms.Timer timerConuntDownRilevamento;
+        private System.Windows.Forms.Timer timerCountDownRilevamento;
         private System.Windows.Forms.CheckBox chkSSL;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemEnd;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripNotify;
@@ -753,9 +753,9 @@ namespace IPviaEmail
                 this.chkBoxEmailMicropject.Text = "Usa email di Weldetro";
                 // Called after the checkbox text changes, so it works with the new Italian
                 // wording.
-                Global.PosizionaChkBoxLablelContigue(ref this.chkBoxEmailMicropject, ref this.lblStella1);
+                Global.PosizionaChkBoxLabelContigue(ref this.chkBoxEmailMicropject, ref this.lblStella1);
                 this.chkBoxEmailMicroPrjTimePeriod.Text = "Usa email di Weldetro";
-                Global.PosizionaChkBoxLablelContigue(ref this.chkBoxEmailMicroPrjTimePeriod, ref this.lblStella2);
+                Global.PosizionaChkBoxLabelContigue(ref this.chkBoxEmailMicroPrjTimePeriod, ref this.lblStella2);
                 // Trial-offer text and caption for the options marked with the red asterisk; kept
                 // in fields for the trial prompt.
                 this._sRichiestaPeriodoProva = "Il servizio contrassegnato dall'asterisco rosso fa parte dei servizi supplementari. Tali servizi vengono attivati con una sottoscrizione annuale." + Global.NewRow + Global.NewRow + "Puoi iniziare ad usare già ora questo servizio per un periodo di prova di 2 mesi." + Global.NewRow + "(Le notifiche dell’IP tramite l’uso delle proprie email personali resta comunque sempre free.)";

@@ -213,7 +213,7 @@ namespace IPviaEmail
 
         }
 
-        static public void PosizionaChkBoxLablelContigue(ref CheckBox chkBox, ref Label lbl)
+        static public void PosizionaChkBoxLabelContigue(ref CheckBox chkBox, ref Label lbl)
         {
 
             int x = 0;
@@ -285,27 +285,27 @@ namespace IPviaEmail
         static public String RandomString(char chrStart, int iRange, int iLen, int iRandomSeed)
         {
             Encoding enc = System.Text.Encoding.ASCII;
-            string strPw = chrStart.ToString();               // Start char
+            string strStart = chrStart.ToString();               // Start char
             // Only the first ASCII byte is used. A character outside ASCII encodes as '?'.
-            int iStart = enc.GetBytes(strPw)[0];        // Convert to ascii
+            int iStart = enc.GetBytes(strStart)[0];        // Convert to ascii
             // With the same seed the output is always the same string, so equal seeds repeat equal
             // results. A negative iLen throws when the array is created, and an iLen of 0 returns
             // an empty string.
             Random autoRand = new Random(iRandomSeed);  // Create a new random instance
             int iRandValue;
-            byte[] báGuidGenerated = new byte[iLen];    // Byte array to store the generated characters
+            byte[] baCaratteriGenerati = new byte[iLen];    // Byte array to store the generated characters
             for (int i = 0; i < iLen; i++)
             {
                 // Random.Next's upper bound is exclusive, so each byte falls in iStart to iStart +
                 // iRange - 1. For example, 'a' with iRange 26 gives 97..122, which is 'a' to 'z'.
                 // When iRange is 0, Next returns iStart every time.
                 iRandValue = autoRand.Next(iStart, iStart + iRange);
-                báGuidGenerated[i] = (byte)iRandValue;
+                baCaratteriGenerati[i] = (byte)iRandValue;
             }
 
             // Bytes above 127, which come from a start near the top of ASCII plus a large range,
             // decode as '?' under ASCII.
-            return new string(enc.GetChars(báGuidGenerated));           // Return byte array to string.
+            return new string(enc.GetChars(baCaratteriGenerati));           // Return byte array to string.
         }
 
 

@@ -88,19 +88,19 @@ namespace IPviaEmail.Tests
             W.CompilaCampi();
             W.Campo<MaskedTextBox>("mskTxtTimeRilevamento").Text = "01";
             W.Campo<RadioButton>("rdRilevamentoOn").Checked = true;
-            Assert.That(W.Campo<Timer>("timerConuntDownRilevamento").Enabled, Is.True);
-            W.Imposta("_dtDetectIPTergetTime", DateTime.Now);
-            W.Clic("timerConuntDownRilevamento_Tick");
+            Assert.That(W.Campo<Timer>("timerCountDownRilevamento").Enabled, Is.True);
+            W.Imposta("_dtDetectIPTargetTime", DateTime.Now);
+            W.Clic("timerCountDownRilevamento_Tick");
             Assert.That(Posta.Messaggi(), Is.Empty, "same address");
             File.WriteAllText(Esecutore.FileIP, "198.51.100.23");
-            W.Clic("timerConuntDownRilevamento_Tick");
+            W.Clic("timerCountDownRilevamento_Tick");
             Assert.That(Posta.Messaggi(), Is.Empty, "countdown not ended");
-            W.Imposta("_dtDetectIPTergetTime", DateTime.Now);
-            W.Clic("timerConuntDownRilevamento_Tick");
+            W.Imposta("_dtDetectIPTargetTime", DateTime.Now);
+            W.Clic("timerCountDownRilevamento_Tick");
             Assert.That(Posta.Messaggi().Count, Is.EqualTo(1));
             Assert.That(Posta.Oggetto(Posta.Messaggi()[0]), Does.StartWith("IP 198.51.100.23"));
-            W.Imposta("_dtDetectIPTergetTime", DateTime.Now);
-            W.Clic("timerConuntDownRilevamento_Tick");
+            W.Imposta("_dtDetectIPTargetTime", DateTime.Now);
+            W.Clic("timerCountDownRilevamento_Tick");
             Assert.That(Posta.Messaggi().Count, Is.EqualTo(1), "unchanged since the send");
         }
 

@@ -103,11 +103,11 @@ namespace IPviaEmail.Tests
             var voce = (ComboBoxItem)General.cmbxHardware.Items.Cast<ComboBoxItem>().First(v => v.Text == "Processor");
             Environment.SetEnvironmentVariable("PROCESSOR_IDENTIFIER", null);
             voce.ForeColor = General.colorItemSelezionato;
-            string senza = (string)W.Chiama("RaccoltaInfromazioniSistema");
+            string senza = (string)W.Chiama("RaccoltaInformazioniSistema");
             Assert.That(senza, Does.Contain("PROCESSOR").And.Not.Contain("null").And.Not.Contain("HARDWARE INFO"));
             General.FlagDisplayHardwareNullItems = true;
             General.InfoSystemHardwareItems = "Processor/";
-            string con = (string)W.Chiama("RaccoltaInfromazioniSistema");
+            string con = (string)W.Chiama("RaccoltaInformazioniSistema");
             Assert.That(con, Does.Contain("** HARDWARE INFO **").And.Contain("PROCESSOR\r\nnull"));
         }
 
