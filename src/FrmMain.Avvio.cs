@@ -322,8 +322,8 @@ namespace IPviaEmail
            Marshal.Copy(fontData, 0, fontPtr, fontData.Length);
            // Receives from AddFontMemResourceEx the number of fonts it added.
            uint cFonts = 0;
-           fonts.AddMemoryFont(fontPtr, Properties.Resources.OCRAEXT.Length);
-           AddFontMemResourceEx(fontPtr, (uint)Properties.Resources.OCRAEXT.Length, IntPtr.Zero, ref cFonts);
+           fonts.AddMemoryFont(fontPtr, fontData.Length);
+           AddFontMemResourceEx(fontPtr, (uint)fontData.Length, IntPtr.Zero, ref cFonts);
            // Four fonts come from the first family: 12 pt regular, 9.75 pt regular, 9.75 pt bold
            // and 12 pt bold, used by ImpostaFontControlli.
            FontFamily famigliaOCR = FamigliaFont(fonts);
@@ -338,8 +338,8 @@ namespace IPviaEmail
            fontPtrTW = Marshal.AllocCoTaskMem(fontDataTW.Length);
            Marshal.Copy(fontDataTW, 0, fontPtrTW, fontDataTW.Length);
            uint cFontsTW = 0;
-           fontsTW.AddMemoryFont(fontPtrTW, Properties.Resources.Tw_Cen_MT.Length);
-           AddFontMemResourceEx(fontPtrTW, (uint)Properties.Resources.Tw_Cen_MT.Length, IntPtr.Zero, ref cFontsTW);
+           fontsTW.AddMemoryFont(fontPtrTW, fontDataTW.Length);
+           AddFontMemResourceEx(fontPtrTW, (uint)fontDataTW.Length, IntPtr.Zero, ref cFontsTW);
            fontTW = new Font(FamigliaFont(fontsTW), 10);
 
            // When the program is ending, load stops here with only the tray icon and fonts set up.
@@ -420,7 +420,6 @@ namespace IPviaEmail
 
            General.EmailWeldetroPwCriptata = System.Text.Encoding.UTF8.GetString(Properties.Resources.pw_email_weldetro, 0, Properties.Resources.pw_email_weldetro.Length);
            
-           General.EmailWeldetroSMTP = "smtp.gmail.com";
            General.EmailWeldetroSMTP = "smtp.office365.com";
            // Sending through the program's own mailbox always uses SSL.
            General.EmailWeldetroSSL = true;
@@ -442,7 +441,7 @@ namespace IPviaEmail
 
            //-- gestione lingua
 
-           if ((int)Global.Lingua == 0)
+           if (Global.Lingua == Global.enLingua.Italiano)
                Italiano();
            else
                Inglese();
@@ -498,7 +497,7 @@ namespace IPviaEmail
 
                // The language is applied again now that saved addresses are in the text boxes, so
                // only boxes still holding the defaults receive placeholders.
-               if ((int)Global.Lingua == 0)
+               if (Global.Lingua == Global.enLingua.Italiano)
                    Italiano();
                else
                    Inglese();
@@ -557,8 +556,7 @@ namespace IPviaEmail
                    txtEmailTo.Focus();
                    // Reassigning the trimmed text refreshes the focused recipient box on first
                    // run.
-                   string txt = txtEmailTo.Text + " ";
-                   txtEmailTo.Text = txt.Trim();
+                   txtEmailTo.Text = txtEmailTo.Text.Trim();
                }
 
                // When running as a service, the status display timer is switched off.
@@ -618,7 +616,7 @@ namespace IPviaEmail
            {
                // An exception ends the rest of the try block, but the restart marker handling and
                // the closing flags below still run.
-               MessageBox.Show(Ex.Message.ToString() + " // " + Ex.Source.ToString() + " linea: " + Ex.StackTrace, "Errore in FrmMain_Load()", MessageBoxButtons.OK, MessageBoxIcon.Error);
+               MessageBox.Show(Ex.Message + " // " + Ex.Source.ToString() + " linea: " + Ex.StackTrace, "Errore in FrmMain_Load()", MessageBoxButtons.OK, MessageBoxIcon.Error);
            }      
    
 
@@ -628,8 +626,7 @@ namespace IPviaEmail
                // A restart.txt marker in the startup folder, checked only with the "on" parameter,
                // triggers one logoff and a user listing. The marker is deleted first so the next
                // start does not repeat it, and any error is silently ignored.
-               string srestart;
-               srestart = Application.StartupPath + "\\restart.txt";
+               string srestart = Application.StartupPath + "\\restart.txt";
                if (File.Exists(srestart))
                {
                    try { File.Delete(srestart);
@@ -654,12 +651,11 @@ namespace IPviaEmail
         /// </summary>
         private void WebPageSubscription(bool blNewWindow = true) //--- come Subscription linguaXML
         {
-            string vers = General.VersioneApplicazione;
-            if ((int)Global.Lingua == 0)
+            if (Global.Lingua == Global.enLingua.Italiano)
                 General.sWebBrowserURL = General.DecriptaStringa(Properties.Resources.SubscriptionIPviaEmailServicesITA_aspx);
             else
                 General.sWebBrowserURL = General.DecriptaStringa(Properties.Resources.SubscriptionIPviaEmailServices_aspx);
-            General.sWebBrowserURL = General.sWebBrowserURL + General.IdComputer + "&vers_app=" + vers;
+            General.sWebBrowserURL = General.sWebBrowserURL + General.IdComputer + "&vers_app=" + General.VersioneApplicazione;
             webBrowserSottoscrizione.Navigate(General.sWebBrowserURL, blNewWindow);
 
         }

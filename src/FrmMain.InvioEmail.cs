@@ -120,9 +120,8 @@ namespace IPviaEmail
                         txtInfo.AppendText(Global.NewRow + sInfo);
                         General.WriteLogFile(sInfo);
                     }
-                    catch (Exception ex)
+                    catch
                     {
-                        string error = ex.Message;
                     }
 
                     return false;
@@ -185,7 +184,7 @@ namespace IPviaEmail
 
                     if (Global.Lingua == Global.enLingua.Italiano)
                     {
-                        sInfo = sDataOra + " Email mittente: " + sIndirizzoMittente + " " + ex.Message.ToString();
+                        sInfo = sDataOra + " Email mittente: " + sIndirizzoMittente + " " + ex.Message;
                     }
                     else
                     {
@@ -196,9 +195,8 @@ namespace IPviaEmail
                     General.WriteLogFile(sInfo);
                     #endregion
                 }
-                catch(Exception exc) 
+                catch
                 {
-                    string error = exc.Message;
                 }
             }
 
@@ -229,8 +227,7 @@ namespace IPviaEmail
                 // The separator at position 2 is ignored, so both "." and ":" (Italian and
                 // English) work. A shorter text throws and is reported in the catch.
                 string oreTimesPeriod = mskTxtTime.Text.Substring(0, 2);
-                string minutiTimesPeriod = mskTxtTime.Text;
-                minutiTimesPeriod = minutiTimesPeriod.Substring(3, 2);
+                string minutiTimesPeriod = mskTxtTime.Text.Substring(3, 2);
                 _dtTimeRange = System.DateTime.Now;
                 _dtCountDown = _dtTimeRange;
                 int iMin = int.Parse(minutiTimesPeriod);
@@ -259,8 +256,8 @@ namespace IPviaEmail
                 General.EmailMinuti = _iMinuti.ToString();
 
                 General.CountSecondi = 0;
-                General.CountMinuti = int.Parse(minutiTimesPeriod);
-                General.CountOre = int.Parse(oreTimesPeriod);
+                General.CountMinuti = iMin;
+                General.CountOre = iOre;
 
                 // Only on the first activation after loading are the saved countdown parts
                 // refreshed from the period values; the flag then stops this from running again.
@@ -374,7 +371,7 @@ namespace IPviaEmail
                         _iMinutiTrascorsi = ts.Minutes;
                         _iSecondiTrascorsi = ts.Seconds;
 
-                        string sRiga = Global.NewRow;
+                        string sRiga;
                         if (Global.Lingua == Global.enLingua.Italiano)
                         {
                             sRiga = "Ripresa del servizio di invio delle email. Giorni.Ore.Minuti.Secondi già trascorsi: ";
@@ -630,14 +627,14 @@ namespace IPviaEmail
         {
             try
             {
-                General.EmailDestinatario = txtEmailTo.Text.ToString();
-                General.EmailMittente = txtEmailFrom.Text.ToString();
-                General.EmailSMTP = txtSMTP.Text.ToString();
+                General.EmailDestinatario = txtEmailTo.Text;
+                General.EmailMittente = txtEmailFrom.Text;
+                General.EmailSMTP = txtSMTP.Text;
                 General.EmailPortaSMTP = mskTxtBxPorta.Text.Trim();
                 General.EmailSSL = chkSSL.Checked.ToString();
                 General.EmailPassword = _sPW;
-                General.EmailOggetto = txtObject.Text.ToString();
-                General.EmailContenuto = txtContent.Text.ToString();
+                General.EmailOggetto = txtObject.Text;
+                General.EmailContenuto = txtContent.Text;
 
                 General.SalvaConfigurazione();
             }
@@ -970,8 +967,8 @@ namespace IPviaEmail
         /// <param name="e">event</param>
         private void txtObject_Leave(object sender, EventArgs e)
         {
-            _sOggetto = txtObject.Text.ToString();
-            General.EmailOggetto = txtObject.Text.ToString();
+            _sOggetto = txtObject.Text;
+            General.EmailOggetto = txtObject.Text;
         }
 
 
@@ -1254,8 +1251,7 @@ namespace IPviaEmail
                 // beside the subject.
                 txtIPObject.Width = 196;
                 txtObject.Width = 422;
-                System.Drawing.Point Location = new System.Drawing.Point(505, txtObject.Location.Y);
-                txtObject.Location = Location;
+                txtObject.Location = new System.Drawing.Point(505, txtObject.Location.Y);
 
                 //invio email
                 InvioEmailAdesso(_sIP);

@@ -227,11 +227,9 @@ namespace IPviaEmail
                                     }
 
                                 }
-                                catch (Exception ex)
+                                catch
                                 {
-                                    // The message is read into a local and then dropped; nothing
-                                    // is logged or shown.
-                                    string s1 = ex.Message;
+                                    // Nothing is logged or shown.
                                 }
                                 break;
                             case 1: //schermo acceso o veglia
@@ -703,7 +701,7 @@ namespace IPviaEmail
                 // replaced with the Italian one; an address the user typed is left alone. Both
                 // branches update the stored default, so the next switch compares against the
                 // Italian placeholder.
-                if (this._sDefaultDestinatario.Trim() == this.txtEmailTo.Text.ToString().Trim())
+                if (this._sDefaultDestinatario.Trim() == this.txtEmailTo.Text.Trim())
                 {
                     this._sDefaultDestinatario = " nome@destinatario.org";
                     this.txtEmailTo.Text = this._sDefaultDestinatario;

@@ -21,11 +21,10 @@ namespace IPviaEmail
 
             Point newPos = new Point(webBrowserPaypal.Location.X, 320);
 
-            RichTextBox rchTempLabelEliminaColoreBluLink = new RichTextBox();
             String testoInstall = String.Empty, testoSubscription = String.Empty;
             // svuoto il link paypal
             txtURLforPaypal.Text = "";
-            if ((int)Global.Lingua == 0)
+            if (Global.Lingua == Global.enLingua.Italiano)
             {
                 newPos.Y = 300;
                 this.Text = "Registrazione e Sottoscrizione";
@@ -47,11 +46,7 @@ namespace IPviaEmail
                         lblInfoProva.Text = "Periodo di prova di 2 mesi dei serivizi supplementari non ancora utilizzato.";
                         // Centres the label horizontally using the form's outer width: with a form
                         // 629 wide and a label 300 wide, Left becomes (629 - 300) / 2 = 164.
-                        int centroSchermo = this.Width;
-                        int centroScritta = lblInfoProva.Width;
-                        centroSchermo -= centroScritta;
-                        centroSchermo /= 2;
-                        lblInfoProva.Left = centroSchermo;
+                        lblInfoProva.Left = (this.Width - lblInfoProva.Width) / 2;
                     }
                     else
                     {
@@ -83,19 +78,14 @@ namespace IPviaEmail
                     if (General.DataProvaServizi.Year < 1000)
                     {
                         lblInfoProva.Text = "Trial period of two months of additional serivizi not yet used.";
-                        int centroSchermo = this.Width;
-                        int centroScritta = lblInfoProva.Width;
-                        centroSchermo -= centroScritta;
-                        centroSchermo /= 2;
-                        lblInfoProva.Left = centroSchermo;
+                        lblInfoProva.Left = (this.Width - lblInfoProva.Width) / 2;
                     }
                     else
                     {
                         lblInfoProva.Text = "The trial period of 2 months of additional services will expire on:";
                     }
                     MostraAreaPaypal();
-                    Point newPosTemp = new Point(185, 300);
-                    webBrowserPaypal.Location = newPosTemp;
+                    webBrowserPaypal.Location = new Point(185, 300);
                 }
             }
             lblInfoInstallation.Text = testoInstall;
@@ -142,7 +132,7 @@ namespace IPviaEmail
                 if (General.DataInRemoto.Year == 1)
                 {
                     lblInfoFineSottoscrizione.ForeColor = Color.DarkRed;
-                    if ((int)Global.Lingua == 0)
+                    if (Global.Lingua == Global.enLingua.Italiano)
                         lblInfoFineSottoscrizione.Text = "Date sottoscrizione non verificabile. Internet non è connesso." + Global.NewRow + "Verificare la connessione internet e riavviare il programma o il sistema.";
                     else
                         lblInfoFineSottoscrizione.Text = "Date of subscription not recognizable. Internet not connected." + Global.NewRow + "Check the internet connection and restart IP via Email or the system.";
@@ -168,9 +158,7 @@ namespace IPviaEmail
                     lblDataScadenzaProva.Text = dtScad.ToString("yyyy-MM-dd HH:mm:ss");
                     Global.PosizionaLabelContigue(ref lblInfoProva, ref lblDataScadenzaProva);
                 }
-                Point newPosLink = new Point(185, 310);
-
-                lnkPaypal.Location = newPosLink;
+                lnkPaypal.Location = new Point(185, 310);
             }
         }
 

@@ -105,7 +105,7 @@ namespace IPviaEmail.Tests
         public static string TestiDi(Control c)
         {
             // Mono's message box draws its text, kept in a private field, instead of a label
-            System.Reflection.FieldInfo testo = c.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            FieldInfo testo = c.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             return c.Text + " | " + (testo != null ? testo.GetValue(c) + " | " : "") + string.Join(" | ", c.Controls.Cast<Control>().Where(x => x.Visible || x is Form).Select(TestiDi));
         }
 
