@@ -1,4 +1,5 @@
-// One test a job of ../shared/JOBS.md, through the window as the program joins it.
+// Start, sending (now, at intervals, at an IP change), settings, language and system information,
+// each through the window as the program joins it.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,4 @@
-// The rules, branches and error paths that the jobs rest on.
+// The rules, branches and error paths that sending, settings and the services rest on.
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -1,5 +1,5 @@
-// Jobs 8 to 16 of ../shared/JOBS.md: relay mailbox and subscription, tray, log, help and options
-// windows, client IP store, missing internet, display-state handling.
+// Relay mailbox and subscription, tray, log, help and options windows, client IP store, missing
+// internet, display-state handling.
 using System;
 using System.IO;
 using System.Linq;
