@@ -212,50 +212,49 @@ namespace IPviaEmail
 
         private void lnkPaypal_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Cursor c = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
 
             string linkPaypal = General.sWebBrowserURL;
             // The external page is the embedded page's URL with "_Paypal" inserted before ".aspx",
             // e.g. pay.aspx becomes pay_Paypal.aspx; all occurrences are replaced.
             linkPaypal = linkPaypal.Replace(".aspx", "_Paypal.aspx");
-            Process ieProc = new Process();
-            ieProc.StartInfo.FileName = "microsoftEdge.exe";
-            ieProc.StartInfo.Arguments = linkPaypal;
-            ieProc.StartInfo.WindowStyle = ProcessWindowStyle.Maximized;
+            Process procBrowser = new Process();
+            procBrowser.StartInfo.FileName = "microsoftEdge.exe";
+            procBrowser.StartInfo.Arguments = linkPaypal;
+            procBrowser.StartInfo.WindowStyle = ProcessWindowStyle.Maximized;
             // Each browser is tried in turn, and a failed start falls through to the next; if all
             // fail, nothing is reported to the user.
             try
             {
-                ieProc.Start();
+                procBrowser.Start();
             }
             catch
             {
                 try
                 {
-                    ieProc.StartInfo.FileName = "iexplore.exe";
-                    ieProc.Start();
+                    procBrowser.StartInfo.FileName = "iexplore.exe";
+                    procBrowser.Start();
                 }
                 catch
                 {
                     try
                     {
-                        ieProc.StartInfo.FileName = "chrome.exe";
-                        ieProc.Start();
+                        procBrowser.StartInfo.FileName = "chrome.exe";
+                        procBrowser.Start();
                     }
                     catch
                     {
                         try
                         {
-                            ieProc.StartInfo.FileName = "chrome.exe";
-                            ieProc.Start();
+                            procBrowser.StartInfo.FileName = "chrome.exe";
+                            procBrowser.Start();
                         }
                         catch
                         {
                             try
                             {
-                                ieProc.StartInfo.FileName = "firefox.exe";
-                                ieProc.Start();
+                                procBrowser.StartInfo.FileName = "firefox.exe";
+                                procBrowser.Start();
                             }
                             catch
                             {
@@ -268,7 +267,7 @@ namespace IPviaEmail
             {
                 // Blocks the dialog's UI thread until the started browser exits; the catch covers
                 // the case where no process was started.
-                ieProc.WaitForExit();
+                procBrowser.WaitForExit();
             }
             catch
             {
